@@ -20,9 +20,7 @@ namespace Pub_Class
         /// <param name="FileName">路径</param>   
         public static bool WriteIni(string section, string key, string keyvalue, string FileName)  
         {   
-            // The API result is ignored, so this returns true even when the write fails.
-            WritePrivateProfileString(section, key, keyvalue, FileName);
-            return true;
+            return WritePrivateProfileString(section, key, keyvalue, FileName) != 0;
         }
 
         /// <summary>   

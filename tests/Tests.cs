@@ -20,6 +20,12 @@ public class Tests
     }
 
     [Fact]
+    public void WriteIniFailsInMissingFolder()
+    {
+        Assert.False(ClsIni.WriteIni("A", "x", "1", file + "/a.ini"));
+    }
+
+    [Fact]
     public void ReadIni()
     {
         File.WriteAllText(file, "[A]\nx=0\n[b]\n X = 中文 \nv=" + new string('v', 300));
