@@ -36,7 +36,7 @@ namespace Pub_Class
             StringBuilder temp=new StringBuilder(255);
             // A missing key or file yields the default text passed here rather than an empty
             // string; the returned length is not checked.
-            int i = GetPrivateProfileString(section, key, "没有找到！", temp,
+            GetPrivateProfileString(section, key, "没有找到！", temp,
                         255, FileName);
             return temp.ToString();
         }
